@@ -835,10 +835,6 @@ namespace DataSceneUT
 
         public static DataSet[] OpenExcelFiles()
         {
-            ExcelConnection excelConn = null;
-            DataTable workSheet = null;
-            ExcelDataAdapter excelAdapter = null;
-
             List<DataSet> retList = new List<DataSet>();
 
             try
@@ -856,53 +852,68 @@ namespace DataSceneUT
                     // returned, and the message is shown once.
                     foreach (string fileName in fileNames)
                     {
-                        string format = "XLS";
-                        // The pattern is unanchored and is checked against the full path, so
-                        // ".xlsx" anywhere in it, in any case, selects XLSX. Every other file is
-                        // read as XLS.
-                        if (Regex.Match(fileName, @"\.xlsx", RegexOptions.IgnoreCase).Success)
-                           format = "XLSX";
-
-                        // The sheet list comes from a connection opened with HDR=False, while the
-                        // adapter below reads the data with HDR=true.
-                        excelConn = GetConnection(fileName, format, false);
-
-                        workSheet = excelConn.GetExcelSchemaTable(ExcelConnection.ExcelClientSchemaType.Tables);
-                        StringBuilder query = new StringBuilder();
-
-                        // The query is every sheet name from the schema joined by ';', e.g.
-                        // "A;B;C" for three sheets.
-                        for (int i = 0; i < workSheet.Rows.Count; i++)
-                        {
-                            if (i == 0)
-                            {
-                                query.Append(workSheet.Rows[i][0].ToString());
-                                continue;
-                            }
-                            query.Append(";" + workSheet.Rows[i][0].ToString());
-                        }
-
-                        excelAdapter = new ExcelDataAdapter(query.ToString(), "Data Source=" + fileName + ";HDR=true;Format=" + format);
-
-                        DataSet ds = new DataSet();
-
-                        excelAdapter.Fill(ds);
-
-                        for (int i = 0; i < ds.Tables.Count; i++)
-                        {
-                            // Each table takes its sheet name from the schema row at the same
-                            // index. This relies on Fill producing tables in the same order and
-                            // number as the schema rows.
-                            ds.Tables[i].TableName = Path.GetFileNameWithoutExtension(fileName) + ":" + workSheet.Rows[i][0].ToString();
-                        }
-
-                        retList.Add(ds);
+                        retList.Add(OpenExcelFile(fileName));
                     }
                 }
             }
             catch (Exception e)
             {
                 Utils.DSMessageBox(e.Message, MessageBoxIcon.Warning);
+            }
+
+            // Cancelling the dialog returns an empty array, never null.
+            return retList.ToArray();
+        }
+
+        public static DataSet OpenExcelFile(string fileName)
+        {
+            ExcelConnection excelConn = null;
+            DataTable workSheet = null;
+            ExcelDataAdapter excelAdapter = null;
+
+            try
+            {
+                string format = "XLS";
+                // The pattern is unanchored and is checked against the full path, so
+                // ".xlsx" anywhere in it, in any case, selects XLSX. Every other file is
+                // read as XLS.
+                if (Regex.Match(fileName, @"\.xlsx", RegexOptions.IgnoreCase).Success)
+                   format = "XLSX";
+
+                // The sheet list comes from a connection opened with HDR=False, while the
+                // adapter below reads the data with HDR=true.
+                excelConn = GetConnection(fileName, format, false);
+
+                workSheet = excelConn.GetExcelSchemaTable(ExcelConnection.ExcelClientSchemaType.Tables);
+                StringBuilder query = new StringBuilder();
+
+                // The query is every sheet name from the schema joined by ';', e.g.
+                // "A;B;C" for three sheets.
+                for (int i = 0; i < workSheet.Rows.Count; i++)
+                {
+                    if (i == 0)
+                    {
+                        query.Append(workSheet.Rows[i][0].ToString());
+                        continue;
+                    }
+                    query.Append(";" + workSheet.Rows[i][0].ToString());
+                }
+
+                excelAdapter = new ExcelDataAdapter(query.ToString(), "Data Source=" + fileName + ";HDR=true;Format=" + format);
+
+                DataSet ds = new DataSet();
+
+                excelAdapter.Fill(ds);
+
+                for (int i = 0; i < ds.Tables.Count; i++)
+                {
+                    // Each table takes its sheet name from the schema row at the same
+                    // index. This relies on Fill producing tables in the same order and
+                    // number as the schema rows.
+                    ds.Tables[i].TableName = Path.GetFileNameWithoutExtension(fileName) + ":" + workSheet.Rows[i][0].ToString();
+                }
+
+                return ds;
             }
             finally
             {
@@ -919,9 +930,6 @@ namespace DataSceneUT
                     excelAdapter = null;
                 }
             }
-
-            // Cancelling the dialog returns an empty array, never null.
-            return retList.ToArray();
         }
 
         public static DataSet[] OpenODFFiles()
@@ -934,8 +942,6 @@ namespace DataSceneUT
 
                 fileDlg.Filter = "ODF Files (*.ods)|*.ods|All Files (*.*)|*.*";
                 fileDlg.Multiselect = true;
-                // One reader instance is reused for every selected file.
-                ODSReadWrite.OdsReaderWriter odf = new ODSReadWrite.OdsReaderWriter();
 
                 if (fileDlg.ShowDialog() == DialogResult.OK)
                 {
@@ -943,16 +949,7 @@ namespace DataSceneUT
 
                     foreach (string fileName in fileNames)
                     {
-                        System.Data.DataSet retDataSet = odf.ReadOdsFile(fileName);
-                        for (int i = 0; i < retDataSet.Tables.Count; i++)
-                        {
-                            // Tables are named by position, as Sheet1, Sheet2 and so on, not by
-                            // the sheet names stored in the file.
-                            retDataSet.Tables[i].TableName = System.IO.Path.GetFileNameWithoutExtension(fileName) + ":Sheet" + (i + 1);
-                        }
-
-
-                        retList.Add(retDataSet);
+                        retList.Add(OpenODFFile(fileName));
                     }
                 }
             }
@@ -962,6 +959,20 @@ namespace DataSceneUT
             }
 
             return retList.ToArray();
+        }
+
+        public static DataSet OpenODFFile(string fileName)
+        {
+            ODSReadWrite.OdsReaderWriter odf = new ODSReadWrite.OdsReaderWriter();
+            System.Data.DataSet retDataSet = odf.ReadOdsFile(fileName);
+            for (int i = 0; i < retDataSet.Tables.Count; i++)
+            {
+                // Tables are named by position, as Sheet1, Sheet2 and so on, not by
+                // the sheet names stored in the file.
+                retDataSet.Tables[i].TableName = System.IO.Path.GetFileNameWithoutExtension(fileName) + ":Sheet" + (i + 1);
+            }
+
+            return retDataSet;
         }
 
         /// <summary>

@@ -200,7 +200,7 @@ namespace DataSceneUT.MathLib
             {
                 d1 = 1 - Alpha[i];
 
-                A[i] = -Alpha[i] / (2.0f + d1 * Alpha[i - 1]);
+                A[i] = -Alpha[i] / (2.0f + d1 * A[i - 1]);
                 B[i] = (Beta[i] - d1 * B[i - 1]) / (2.0f + d1 * A[i - 1]);
             }
             int idx1 = (this.bc == BoundaryCondition.InflectionPoints) ? 0 : 1;

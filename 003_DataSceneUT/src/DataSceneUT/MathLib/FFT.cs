@@ -179,7 +179,7 @@ namespace DataSceneUT.MathLib {
         private void PrepareSource() {
 
             if (source.Count < 2) {
-                throw new Exception(DataSceneUT.MathLib.Texts.NumSourcePointsTooSmall);
+                throw new Exception(Texts.NumSourcePointsTooSmall);
             }
 
             interpolate = false;
@@ -271,7 +271,7 @@ namespace DataSceneUT.MathLib {
         private void DoFFT() {
 
             if (SourceCount < 2) {
-                throw new Exception(DataSceneUT.MathLib.Texts.NumSourcePointsTooSmall);
+                throw new Exception(Texts.NumSourcePointsTooSmall);
             }
             
             double wr, wi, d, tr, ti;
