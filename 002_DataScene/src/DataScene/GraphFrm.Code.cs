@@ -16,7 +16,7 @@ namespace DataScene
 	{
 		private System.ComponentModel.IContainer components = null;
 		private System.Windows.Forms.ImageList imageList;
-		private System.Windows.Forms.ContextMenuStrip contextMenuStrip;
+		internal System.Windows.Forms.ContextMenuStrip contextMenuStrip;
 		internal System.Windows.Forms.ToolStripMenuItem canvasSizeToolStripMenuItem;
 		private System.Windows.Forms.ToolStripSeparator toolStripSeparator5;
 		internal System.Windows.Forms.ToolStripMenuItem copyGraphToolStripMenuItem;
