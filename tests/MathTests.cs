@@ -114,19 +114,19 @@ namespace Tests
             Func<int, double> low = i => Math.Sin(2 * Math.PI * 2 * i / 64);
             Func<int, double> high = i => Math.Sin(2 * Math.PI * 24 * i / 64);
 
-            FFTFilter pass = new FFTFilter();
-            for (int i = 0; i < 64; i++)
-                pass.AddPoint(new ComplexPoint(i, low(i) + high(i), 0));
-            pass.FilterFunction = "1";
-            List<ComplexPoint> same = pass.FilterData();
+            Func<string, List<ComplexPoint>> filter = formula =>
+            {
+                FFTFilter fft = new FFTFilter();
+                for (int i = 0; i < 64; i++)
+                    fft.AddPoint(new ComplexPoint(i, low(i) + high(i), 0));
+                fft.FilterFunction = formula;
+                return fft.FilterData();
+            };
+            List<ComplexPoint> same = filter("1");
             for (int i = 0; i < 64; i++)
                 Assert.Equal(low(i) + high(i), same[i].Real, 9);
 
-            FFTFilter lowPass = new FFTFilter();
-            for (int i = 0; i < 64; i++)
-                lowPass.AddPoint(new ComplexPoint(i, low(i) + high(i), 0));
-            lowPass.FilterFunction = "IF(freq < 0.5, 1, 0)";
-            List<ComplexPoint> filtered = lowPass.FilterData();
+            List<ComplexPoint> filtered = filter("IF(freq < 0.5, 1, 0)");
             for (int i = 0; i < 64; i++)
             {
                 Assert.Equal(i, filtered[i].X, 9);
