@@ -8,6 +8,9 @@ using DataScene;
 using Steema.TeeChart;
 using Xunit;
 
+// Many tests make windows; they run one after another, not on several threads at once.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Tests
 {
     public class MainFrmTests
