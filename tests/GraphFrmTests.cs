@@ -60,14 +60,17 @@ namespace Tests
         {
             GraphFrm graph = NewGraph();
             Size client = graph.ClientSize;
-            graph.SetZoom(150);
+            Assert.True(graph.SetZoom("150%"));
             Assert.True(graph.hScrollBar1.Visible);
             Assert.True(graph.vScrollBar1.Visible);
-            Assert.Equal((client.Width - graph.vScrollBar1.Width) * 3 / 2, graph.tChart.Width);
-            graph.SetZoom(50);
+            int width = (client.Width - graph.vScrollBar1.Width) * 3 / 2;
+            Assert.Equal(width, graph.tChart.Width);
+            Assert.False(graph.SetZoom("abc"));
+            Assert.Equal(width, graph.tChart.Width);
+            Assert.True(graph.SetZoom("50"));
             Assert.False(graph.hScrollBar1.Visible);
             Assert.Equal(client.Width / 2, graph.tChart.Width);
-            graph.SetZoom(100);
+            Assert.True(graph.SetZoom("100 %"));
             Assert.Equal(client, graph.tChart.Size);
             graph.Dispose();
         }

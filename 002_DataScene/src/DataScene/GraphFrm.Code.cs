@@ -102,21 +102,25 @@ namespace DataScene
 			{
 				return;
 			}
-			if (!Utils.ValidateZoomString(ref zoomString))
+			if (!SetZoom(zoomString))
 			{
 				Utils.DSMessageBox(Texts.MathParser_WrongArg, MessageBoxIcon.Warning);
-				return;
 			}
-			SetZoom(int.Parse(zoomString.TrimEnd('%')));
 		}
 
 		/// <summary>
-		/// Makes the chart that share of the window, 100 filling it.
+		/// Makes the chart the share of the window that the zoom ("150%", "150 %" or "150")
+		/// gives, 100% filling it; a wrong zoom changes nothing and gives false.
 		/// </summary>
-		internal void SetZoom(int percent)
+		internal bool SetZoom(string zoomString)
 		{
-			zoom = percent;
+			if (!Utils.ValidateZoomString(ref zoomString))
+			{
+				return false;
+			}
+			zoom = int.Parse(zoomString.TrimEnd('%'));
 			LayoutChart();
+			return true;
 		}
 
 		private void LayoutChart()
