@@ -25,16 +25,26 @@ namespace VM.xPort.ExcelClient
         }
 
         private Dictionary<string, string> settings;
-        private List<DataTable> sheets;
+        private List<string> sheetNames;
 
         public ExcelConnection(string connectionString)
         {
             settings = ParseConnectionString(connectionString);
         }
 
+        /// <summary>
+        /// Reads the sheet names; the cells are read by ExcelDataAdapter.Fill.
+        /// </summary>
         public void Open()
         {
-            sheets = ReadWorkbook(settings["DATA SOURCE"]);
+            sheetNames = new List<string>();
+            using (IExcelDataReader reader = OpenReader(settings["DATA SOURCE"]))
+            {
+                do
+                {
+                    sheetNames.Add(reader.Name);
+                } while (reader.NextResult());
+            }
         }
 
         /// <summary>
@@ -42,19 +52,19 @@ namespace VM.xPort.ExcelClient
         /// </summary>
         public DataTable GetExcelSchemaTable(ExcelClientSchemaType schemaType)
         {
-            if (sheets == null)
+            if (sheetNames == null)
                 throw new ExcelException("The connection is not open.");
 
             DataTable schema = new DataTable("Tables");
             schema.Columns.Add("TABLE_NAME", typeof(string));
-            foreach (DataTable sheet in sheets)
-                schema.Rows.Add(sheet.TableName);
+            foreach (string name in sheetNames)
+                schema.Rows.Add(name);
             return schema;
         }
 
         public void Close()
         {
-            sheets = null;
+            sheetNames = null;
         }
 
         public void Dispose()
@@ -77,13 +87,20 @@ namespace VM.xPort.ExcelClient
         }
 
         /// <summary>
+        /// A reader of the workbook; disposing it closes the file.
+        /// </summary>
+        private static IExcelDataReader OpenReader(string fileName)
+        {
+            return ExcelReaderFactory.CreateReader(File.Open(fileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite));
+        }
+
+        /// <summary>
         /// Every sheet as a table of raw cell values, named after the sheet.
         /// </summary>
         internal static List<DataTable> ReadWorkbook(string fileName)
         {
             List<DataTable> result = new List<DataTable>();
-            using (FileStream stream = File.Open(fileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
-            using (IExcelDataReader reader = ExcelReaderFactory.CreateReader(stream))
+            using (IExcelDataReader reader = OpenReader(fileName))
             {
                 do
                 {

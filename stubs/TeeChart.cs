@@ -94,10 +94,38 @@ namespace Steema.TeeChart
         public int VerticalPos { get; set; }
         public int LeftOffset { get; set; }
         public int TopOffset { get; set; }
+        private string text, plainText;
+
         /// <summary>
         /// The text as RTF.
         /// </summary>
-        public string Text { get; set; }
+        public string Text
+        {
+            get { return text; }
+            set { text = value; plainText = null; }
+        }
+
+        /// <summary>
+        /// The text without its RTF, worked out once for each Text.
+        /// </summary>
+        internal string PlainText
+        {
+            get
+            {
+                if (plainText == null)
+                {
+                    if (string.IsNullOrEmpty(text) || !text.StartsWith("{\\rtf"))
+                        plainText = text ?? "";
+                    else
+                        using (RichTextBox box = new RichTextBox())
+                        {
+                            box.Rtf = text;
+                            plainText = box.Text.Trim();
+                        }
+                }
+                return plainText;
+            }
+        }
         public Size TextMargins { get; set; }
         public bool Transparent { get; set; }
     }
@@ -336,17 +364,6 @@ namespace Steema.TeeChart
             Draw(e.Graphics);
         }
 
-        private static string PlainText(string rtf)
-        {
-            if (string.IsNullOrEmpty(rtf) || !rtf.StartsWith("{\\rtf"))
-                return rtf ?? "";
-            using (RichTextBox box = new RichTextBox())
-            {
-                box.Rtf = rtf;
-                return box.Text.Trim();
-            }
-        }
-
         private void Draw(Graphics g)
         {
             g.Clear(BackColor);
@@ -365,7 +382,7 @@ namespace Steema.TeeChart
                 g.DrawRectangle(Pens.DimGray, r.X, r.Y, r.Width - 1, r.Height - 1);
 
             int top = r.Y + (int)(r.Height * c.Panel.MarginTop / 100) + 4;
-            string header = c.Titles.Header.Visible ? PlainText(c.Titles.Header.Text) : "";
+            string header = c.Titles.Header.Visible ? c.Titles.Header.PlainText : "";
             if (header.Length > 0)
             {
                 using (Brush b = new SolidBrush(c.Titles.Header.Font.Brush.Color))

@@ -125,10 +125,6 @@ namespace DataScene
 
 		private void LayoutChart()
 		{
-			if (tChart == null)
-			{
-				return;
-			}
 			bool scroll = zoom > 100;
 			hScrollBar1.Visible = scroll;
 			vScrollBar1.Visible = scroll;

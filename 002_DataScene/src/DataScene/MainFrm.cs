@@ -74,7 +74,7 @@ namespace DataScene
 		/// <summary>
 		/// A graph of the table: the first column is X, each other numeric column a line series.
 		/// </summary>
-		private GraphFrm OpenGraph(DataTable table)
+		private void OpenGraph(DataTable table)
 		{
 			GraphFrm graph = new GraphFrm();
 			graph.Text = table.TableName;
@@ -101,7 +101,6 @@ namespace DataScene
 			}
 			graph.MdiParent = this;
 			graph.Show();
-			return graph;
 		}
 	}
 }
