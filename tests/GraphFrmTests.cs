@@ -30,6 +30,9 @@ namespace Tests
         public void AddSubGraphsAndAlignThem()
         {
             GraphFrm graph = NewGraph();
+            graph.contextMenuStrip.Show(graph, Point.Empty);
+            Assert.False(graph.deleteToolStripMenuItem.Enabled);
+            graph.contextMenuStrip.Close();
             graph.horizontallyToolStripMenuItem.PerformClick();
             Assert.Equal(new[] { new RectangleF(0, 0, 0.5f, 1), new RectangleF(0.5f, 0, 0.5f, 1) }, Bounds(graph));
             Assert.Equal(1, graph.tChart.ActiveChartIndex);
@@ -52,6 +55,15 @@ namespace Tests
 
             graph.juxtaposeGraphsToolStripMenuItem.PerformClick();
             Assert.Equal(Enumerable.Range(0, 5).Select(i => new RectangleF(i / 5f, 0, 0.2f, 1)).ToArray(), Bounds(graph));
+
+            Chart deleted = graph.tChart.ActiveChart;
+            graph.contextMenuStrip.Show(graph, Point.Empty);
+            Assert.True(graph.deleteToolStripMenuItem.Enabled);
+            graph.contextMenuStrip.Close();
+            graph.deleteToolStripMenuItem.PerformClick();
+            Assert.Equal(4, graph.tChart.Charts.Count);
+            Assert.DoesNotContain(deleted, graph.tChart.Charts);
+            Assert.Equal(3, graph.tChart.ActiveChartIndex);
             graph.Dispose();
         }
 

@@ -298,6 +298,14 @@ namespace DataScene
 			InsertSubGraph(b, new RectangleF(b.X, b.Y, b.Width / 2, b.Height / 2));
 		}
 
+		private void deleteToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			int index = tChart.ActiveChartIndex;
+			tChart.Charts.RemoveAt(index);
+			tChart.ActiveChartIndex = Math.Max(0, index - 1);
+			tChart.Invalidate();
+		}
+
 		private void tileGraphsToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			int n = tChart.Charts.Count;
@@ -349,6 +357,7 @@ namespace DataScene
 				activeSeriesToolStripMenuItem.DropDownItems.Add(item);
 			}
 			depthToolStripMenuItem.Checked = chart.DifferentDepth;
+			deleteToolStripMenuItem.Enabled = tChart.Charts.Count > 1;
 		}
 
 		#endregion

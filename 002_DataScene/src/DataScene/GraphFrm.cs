@@ -184,6 +184,7 @@ this.upperLeftCornerToolStripMenuItem});
 			this.deleteToolStripMenuItem.Name = "deleteToolStripMenuItem";
 			this.deleteToolStripMenuItem.Size = new System.Drawing.Size(156, 22);
 			this.deleteToolStripMenuItem.Text = "&Delete";
+			this.deleteToolStripMenuItem.Click += new System.EventHandler(this.deleteToolStripMenuItem_Click);
 			//
 			// alignGraphsToolStripMenuItem
 			//
