@@ -28,7 +28,6 @@ namespace LicenseDialog
 
         private void InitializeComponent()
         {
-
             this.components = new Container();
             this.panel = new Panel();
             this.welcomeLabel = new Label();
@@ -179,13 +178,11 @@ namespace LicenseDialog
 
         protected virtual Yj5UcbojkeJgyloe6BG.UFVCL4o0igfaQfMABca GetLicenseProvider()
         {
-
             return new Yj5UcbojkeJgyloe6BG.UFVCL4o0igfaQfMABca();
         }
 
         public Yj5UcbojkeJgyloe6BG.UFVCL4o0igfaQfMABca GetProvider()
         {
-
             if (this.licenseProvider == null)
             {
                 this.licenseProvider = this.GetLicenseProvider();
@@ -240,7 +237,6 @@ namespace LicenseDialog
 
         public bool GetLicenseValid()
         {
-
             // A licence is in force only when the provider accepts its key.
             int serialNo;
             string productInfo;
@@ -253,14 +249,12 @@ namespace LicenseDialog
 
         public EncryptedLicense ShowLicenseDialog(string parameters, Type licensedType, EncryptedLicense license)
         {
-
             this.SetLicensedType(licensedType);
             return this.ShowProviderLicenseDialog(parameters, license);
         }
 
         public EncryptedLicense ShowProviderLicenseDialog(string parameters, EncryptedLicense license)
         {
-
             this.SetLicenseParameters(parameters);
             this.SetLicense(license);
             this.ShowDialog();
@@ -269,21 +263,18 @@ namespace LicenseDialog
 
         public EncryptedLicense ShowKeyLicenseDialog(string parameters, string key, EncryptedLicense license)
         {
-
             this.SetAuthenticationKey(key);
             return this.ShowProviderLicenseDialog(parameters, license);
         }
 
         private void OnAuthenticationDoWork(object sender, DoWorkEventArgs e)
         {
-
             // The server hands back the licence key of an accepted authentication key.
             e.Result = this.GetProvider().Authenticate(this.authenticationKey);
         }
 
         private void OnAuthenticationCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-
             this.panel.Enabled = true;
             byte[] result = (e.Error == null) ? (e.Result as byte[]) : null;
             if (result == null)
@@ -297,7 +288,6 @@ namespace LicenseDialog
 
         protected virtual void SaveLicense(EncryptedLicense license)
         {
-
             SaveFileDialog fileDlg = new SaveFileDialog();
             fileDlg.Title = LicenseResources.SaveLicenseTitle;
             fileDlg.Filter = LicenseResources.LicenseFileFilter;
@@ -309,7 +299,6 @@ namespace LicenseDialog
 
         protected virtual void InstallLicense(string key)
         {
-
             int serialNo;
             string productInfo;
             if (!this.GetProvider().ValidateKey(this.licenseParameters, key, out serialNo, out productInfo))
@@ -322,7 +311,6 @@ namespace LicenseDialog
 
         protected virtual void UpdateLicenseInfo()
         {
-
             if (this.license == null)
             {
                 this.licenseDetailsTextBox.Text = LicenseResources.NoLicenseInstalledTxt;
@@ -386,13 +374,11 @@ namespace LicenseDialog
 
         protected void OnCopyButtonClick(object sender, EventArgs e)
         {
-
             Clipboard.SetText(this.licenseDetailsTextBox.Text);
         }
 
         protected override void OnClosing(CancelEventArgs e)
         {
-
             // Closing waits for a running authentication to finish.
             if (this.authenticationWorker.IsBusy)
             {
@@ -441,7 +427,6 @@ namespace LicenseDialog
 
         protected override void Dispose(bool disposing)
         {
-
             if (disposing && (this.components != null))
             {
                 this.components.Dispose();
