@@ -302,8 +302,8 @@ namespace DataScene
 		{
 			int index = tChart.ActiveChartIndex;
 			tChart.Charts.RemoveAt(index);
-			tChart.ActiveChartIndex = Math.Max(0, index - 1);
-			tChart.Invalidate();
+			// Setting the index keeps it within the sub-graphs and repaints the chart.
+			tChart.ActiveChartIndex = index - 1;
 		}
 
 		private void tileGraphsToolStripMenuItem_Click(object sender, EventArgs e)
