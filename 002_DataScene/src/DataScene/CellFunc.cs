@@ -64,6 +64,7 @@ namespace DataScene
 
 			// Searches the project in Project, not the active one checked above; the first grid
 			// whose table name matches wins.
+			_dt = null;
 			foreach (DataGridFrm dgf in _pj.DataGridFrms)
 			{
 				DataTable t = dgf.DataSource;
@@ -75,8 +76,7 @@ namespace DataScene
 				}
 			}
 
-			// _dt keeps its previous value when no table matches, so an earlier table or the
-			// DataTable property can still be read.
+			// No matching table leaves _dt null, so a missing table is reported.
 			if (_dt != null)
 			{
 				if (!_dt.Columns.Contains(columnName))
