@@ -653,8 +653,8 @@ namespace DataSceneUT
 
         /// <summary>
         /// Accepts "150%", "150 %" and "150", and rewrites the last two to "150%" through ref. Zero
-        /// is rejected. Leading spaces, signs and decimals fail every pattern. The string is
-        /// rewritten even when the result is false, so "0" becomes "0%".
+        /// and numbers beyond int range are rejected. Leading spaces, signs and decimals fail every
+        /// pattern. The string is rewritten even when the result is false, so "0" becomes "0%".
         /// </summary>
         public static bool ValidateZoomString(ref string zoomString)
         {
@@ -662,10 +662,8 @@ namespace DataSceneUT
             if (matches.Count == 1)
             {
                 string[] parts = zoomString.Split('%');
-                // A digit run beyond int range makes int.Parse throw OverflowException instead of
-                // returning false.
-                int zoom = int.Parse(parts[0]);
-                return zoom > 0;
+                int zoom;
+                return int.TryParse(parts[0], out zoom) && zoom > 0;
             }
 
             matches = Regex.Matches(zoomString, @"^\d+\s+%$");
@@ -673,8 +671,8 @@ namespace DataSceneUT
             {
                 zoomString = Regex.Replace(zoomString, @"\s+", "");
                 string[] parts = zoomString.Split('%');
-                int zoom = int.Parse(parts[0]);
-                return zoom > 0;
+                int zoom;
+                return int.TryParse(parts[0], out zoom) && zoom > 0;
             }
 
             matches = Regex.Matches(zoomString, @"^\d+$");
@@ -682,8 +680,8 @@ namespace DataSceneUT
             {
                 zoomString = zoomString + "%";
                 string[] parts = zoomString.Split('%');
-                int zoom = int.Parse(parts[0]);
-                return zoom > 0;
+                int zoom;
+                return int.TryParse(parts[0], out zoom) && zoom > 0;
             }
 
             return false;
@@ -768,8 +766,8 @@ namespace DataSceneUT
 
             private string PostData(string url, string postData)
             {
-                // Only ExcelException is caught here. WebException and URI format errors reach the
-                // caller.
+                // A WebException is shown as a warning and gives an empty text. URI format errors
+                // reach the caller.
                 try
                 {
                     HttpWebRequest request = null;
@@ -808,7 +806,7 @@ namespace DataSceneUT
 
                     return result;
                 }
-                catch (ExcelException e)
+                catch (WebException e)
                 {
                     Utils.DSMessageBox(e.Message, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return string.Empty;
@@ -1026,6 +1024,7 @@ namespace DataSceneUT
 
                             retList.Add(ds);
                         }
+                        oleDbConn.Close();
                     }
                 }
             }

@@ -122,6 +122,7 @@ namespace DataSceneUT.MathLib {
         public void Clear() {
             if (source != null)
                 source.Clear();
+            ValCounter.Clear();
         }
 
         #endregion

@@ -47,6 +47,7 @@ namespace DataSceneUT.RTFParser
             BaseOffset = 0;
             UnicodeCount = 1;
             CodePage = 0;
+            FontColor = Color.Black;
         }
 
         public Object Clone()

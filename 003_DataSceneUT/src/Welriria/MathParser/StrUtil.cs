@@ -18,9 +18,8 @@ namespace Welriria.MathParser {
 			if (src != null && !String.IsNullOrEmpty(from)) {
 				int start_idx;
 				                                                                                                    
-				// IndexOf(string) compares using the current culture, so a match is not always an
-				// ordinal one.
-				if ((start_idx = src.IndexOf(from)) != -1) {
+				// Ordinal matches, so each match is from.Length chars long.
+				if ((start_idx = src.IndexOf(from, StringComparison.Ordinal)) != -1) {
 					char[] src_chars = src.ToCharArray();
 					System.Text.StringBuilder dest = new System.Text.StringBuilder(src_chars.Length);
                     int start = 0;
@@ -33,7 +32,7 @@ namespace Welriria.MathParser {
 						// The search resumes past the whole match, so matches never overlap: "aaa"
 						// with "aa" replaced by "b" gives "ba".
 						start = start_idx + from_len;
-						start_idx = src.IndexOf(from, start);
+						start_idx = src.IndexOf(from, start, StringComparison.Ordinal);
 					} while (start_idx != -1);
 
 					// Copies the text after the last match. start may equal the length, and the
@@ -77,7 +76,7 @@ namespace Welriria.MathParser {
 			if (src != null && !String.IsNullOrEmpty(from)) {
 				int start_idx;
 				                                                                                                    
-				if ((start_idx = src.IndexOf(from)) != -1) {
+				if ((start_idx = src.IndexOf(from, StringComparison.Ordinal)) != -1) {
 					char[] src_chars = src.ToCharArray();
 					System.Text.StringBuilder dest = new System.Text.StringBuilder(src_chars.Length);
                     int start = 0;
@@ -88,7 +87,7 @@ namespace Welriria.MathParser {
 						dest.Append(to);
 						
 						start = start_idx + from_len;
-						start_idx = src.IndexOf(from, start);
+						start_idx = src.IndexOf(from, start, StringComparison.Ordinal);
 					} while (start_idx != -1);
 
 					dest.Append(src_chars, start, (src_chars.Length-start));
