@@ -14,7 +14,7 @@ namespace DataScene
         {
             try
             {
-                string ApplicationName = "An application error occurred:\n\n";
+                string header = "An application error occurred:\n\n";
                 // Creating an event source needs administrator rights, so this can throw on first
                 // run under a normal account.
                 if (!EventLog.SourceExists(Utils.GetAppName()))
@@ -25,7 +25,7 @@ namespace DataScene
                 eLog.Source = Utils.GetAppName();
                 // The entry records the message and stack trace only; inner exceptions are not
                 // written.
-                eLog.WriteEntry(ApplicationName + ex.Message + "\n\nStack Trace:\n" + ex.StackTrace,
+                eLog.WriteEntry(header + ex.Message + "\n\nStack Trace:\n" + ex.StackTrace,
                                                                 EventLogEntryType.Error);
             }
             catch (Exception err)

@@ -21,10 +21,10 @@ namespace DataSceneUT.Encoders {
         /// <summary>
         /// Constructor - creates the encoder info of the given type
         /// </summary>
-        /// <param name="AType">Encoder type</param>
-        /// <param name="AWidth">Frame width</param>
-        /// <param name="AHeight">Frame height</param>
-        /// <param name="AName">File to save to</param>
+        /// <param name="aType">Encoder type</param>
+        /// <param name="aWidth">Frame width</param>
+        /// <param name="aHeight">Frame height</param>
+        /// <param name="aName">File to save to</param>
         public AnimationEncoderInfo(AnimationEncoderInfo.EncoderType aType, int aWidth, int aHeight, string aName) {
             Type = aType;
             FrameWidth = aWidth;

@@ -234,9 +234,9 @@ namespace DataSceneUT.MathLib {
                     }
                     // Recitify?
                     if (type == FFTType.FFT) {
-                        fftval[RevertBit(i, bit_Length)] = new ComplexPoint(t, cx.GetValueAt(t) / val, cy.GetValueAt(t) / val);
+                        fftval[ReverseBits(i, bit_Length)] = new ComplexPoint(t, cx.GetValueAt(t) / val, cy.GetValueAt(t) / val);
                     } else {
-                        fftval[RevertBit(i, bit_Length)] = new ComplexPoint(t, cx.GetValueAt(t), cy.GetValueAt(t));
+                        fftval[ReverseBits(i, bit_Length)] = new ComplexPoint(t, cx.GetValueAt(t), cy.GetValueAt(t));
                     }
                 }
             } else {
@@ -245,13 +245,13 @@ namespace DataSceneUT.MathLib {
                     if (i < SourceCount) {
                         // Recitify?
                         if (type == FFTType.FFT) {
-                            fftval[RevertBit(i, bit_Length)] = new ComplexPoint(source[i].X, source[i].Real / val, source[i].Imaginary / val);
+                            fftval[ReverseBits(i, bit_Length)] = new ComplexPoint(source[i].X, source[i].Real / val, source[i].Imaginary / val);
                         } else {
-                            fftval[RevertBit(i, bit_Length)] = new ComplexPoint(source[i].X, source[i].Real, source[i].Imaginary);
+                            fftval[ReverseBits(i, bit_Length)] = new ComplexPoint(source[i].X, source[i].Real, source[i].Imaginary);
                         }
                     }
                     else {
-                        fftval[RevertBit(i, bit_Length)] = new ComplexPoint(i * interval + source[0].X, 0, 0);
+                        fftval[ReverseBits(i, bit_Length)] = new ComplexPoint(i * interval + source[0].X, 0, 0);
                     }
                 }
             }
@@ -261,7 +261,7 @@ namespace DataSceneUT.MathLib {
         /// Reverses the low nbits bits of n. For example, with nbits 3, the value 1 (001) becomes 4
         /// (100).
         /// </summary>
-        private int RevertBit(int n, int nbits) {
+        private int ReverseBits(int n, int nbits) {
             int i = 1, rv = 0;
             for (int j = 0; j <= nbits; j++) {
                 rv |= ((n >> j) & i) << (nbits - j - 1);
@@ -291,10 +291,10 @@ namespace DataSceneUT.MathLib {
                 }
 
                 // The twiddle factor is advanced by a trigonometric recurrence instead of calling
-                // sin and cos for every i. d2 is cos(d) - 1 and n3 is sin(d).
+                // sin and cos for every i.
                 double e = Math.Sin(0.5 * d);
-                double d2 = -2.0 * e * e;
-                double n3 = Math.Sin(d);
+                double cosMinusOne = -2.0 * e * e;
+                double sinD = Math.Sin(d);
                 double wpr = 1.0;
                 double wpi = 0.0;
 
@@ -302,20 +302,20 @@ namespace DataSceneUT.MathLib {
                     wr = wpr;
                     wi = wpi;
 
-                    for (int n4 = i - 1; n4 < n; n4 += i_n) {
-                        j = n4 + n2;
+                    for (int k = i - 1; k < n; k += i_n) {
+                        j = k + n2;
                         tr = wr * fftval[j].Real - wi * fftval[j].Imaginary;
                         ti = wr * fftval[j].Imaginary + wi * fftval[j].Real;
-                        fftval[j].Real = fftval[n4].Real - tr;
-                        fftval[j].Imaginary = fftval[n4].Imaginary - ti;
-                        fftval[n4].Real += tr;
-                        fftval[n4].Imaginary += ti;
+                        fftval[j].Real = fftval[k].Real - tr;
+                        fftval[j].Imaginary = fftval[k].Imaginary - ti;
+                        fftval[k].Real += tr;
+                        fftval[k].Imaginary += ti;
                     }
 
                     // d is reused here as a temporary holding the old wpr. It must be taken before
                     // wpr is overwritten, because wpi needs the old value.
-                    wpr = (d = wpr) * d2 - wpi * n3 + wpr;
-                    wpi = wpi * d2 + d * n3 + wpi;
+                    wpr = (d = wpr) * cosMinusOne - wpi * sinD + wpr;
+                    wpi = wpi * cosMinusOne + d * sinD + wpi;
                 }
             }
 
@@ -358,7 +358,7 @@ namespace DataSceneUT.MathLib {
     public class FFTFilter : FFT {
 
         private MathParser parser;
-        private double tmpNyquiest;
+        private double nyquist;
 
         private string function="";         
         public string FilterFunction {
@@ -386,7 +386,7 @@ namespace DataSceneUT.MathLib {
             List<ComplexPoint> list = this.FFTValue;
             // The real Nyquist frequency is captured before the source is replaced, because this
             // class's Nyquist override returns this stored value.
-            tmpNyquiest = base.Nyquist;
+            nyquist = base.Nyquist;
             int half_Length = this.ValCount / 2;
             double gain = 1d;
             for (int i = 0; i <= half_Length; i++) {
@@ -420,7 +420,7 @@ namespace DataSceneUT.MathLib {
 
         public override double Nyquist {
             get {
-                return tmpNyquiest;
+                return nyquist;
             }
         }
 
