@@ -33,8 +33,7 @@ public class PointD : ICloneable, IComparable, IEquatable<PointD>
     public object Clone()
     {
         //Value type has no reference to refrenece type, so shallow copy is enough
-        PointD pn = new PointD(this.x, this.y);
-        return pn;
+        return new PointD(this.x, this.y);
     }
 
 

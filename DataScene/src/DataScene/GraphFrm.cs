@@ -350,10 +350,9 @@ namespace DataScene
 			activeSeriesToolStripMenuItem.DropDownItems.Clear();
 			foreach (Line series in chart.Series)
 			{
-				Line s = series;
-				ToolStripMenuItem item = new ToolStripMenuItem(s.Title);
-				item.Checked = s == chart.ActiveSeries;
-				item.Click += delegate { chart.ActiveSeries = s; };
+				ToolStripMenuItem item = new ToolStripMenuItem(series.Title);
+				item.Checked = series == chart.ActiveSeries;
+				item.Click += delegate { chart.ActiveSeries = series; };
 				activeSeriesToolStripMenuItem.DropDownItems.Add(item);
 			}
 			depthToolStripMenuItem.Checked = chart.DifferentDepth;

@@ -26,8 +26,7 @@ namespace DataSceneUT
         /// </summary>
         bool IEquatable<DSElement>.Equals(DSElement obj)
         {
-            DSElement rhs = obj as DSElement;
-            if (rhs != null && rhs.Name == Name && rhs.Element == Element)
+            if (obj != null && obj.Name == Name && obj.Element == Element)
             {
                 return true;
             }

@@ -201,12 +201,9 @@ namespace DataSceneUT
 
         public static string GetAppVersion()
         {
-            Assembly assemb;
-            assemb = Assembly.GetExecutingAssembly();
-
             // This is the version of the assembly that contains Utils, in
             // major.minor.build.revision form.
-            return assemb.GetName().Version.ToString();
+            return Assembly.GetExecutingAssembly().GetName().Version.ToString();
         }
 
         public static float GetSuperSubScriptSizeRatio()
@@ -233,8 +230,7 @@ namespace DataSceneUT
             // \fs is measured in half-points, so fontsize 10 writes \fs20. astring and fontfamily
             // are inserted verbatim, so the caller must already have RTF-escaped any backslash,
             // brace or non-ANSI character.
-            string retval = @"{\rtf1\ansi\ansicpg1252\deff0\deflang1033{\fonttbl{\f0\fnil\fcharset0 " + fontfamily + @";}}\viewkind4\uc1\pard\f0\fs" + (2 * fontsize) + " " + astring + @"\par}";
-            return retval;
+            return @"{\rtf1\ansi\ansicpg1252\deff0\deflang1033{\fonttbl{\f0\fnil\fcharset0 " + fontfamily + @";}}\viewkind4\uc1\pard\f0\fs" + (2 * fontsize) + " " + astring + @"\par}";
         }
 
         public static string GenerateRTF(string astring, int fontsize)
@@ -746,8 +742,7 @@ namespace DataSceneUT
                     // with '&', e.g. a=1&b=x+y.
                     EncodeAndAddItem(ref parameters, m_values.GetKey(i), m_values[i]);
                 }
-                string result = PostData(m_url, parameters.ToString());
-                return result;
+                return PostData(m_url, parameters.ToString());
             }
 
             public string Post(string url)
@@ -990,7 +985,7 @@ namespace DataSceneUT
                 fileDlg.Multiselect = true;
 
                 // The Jet 4.0 OLE DB provider is 32-bit only, so this needs a 32-bit process.
-                string strConvert = @"Provider=Microsoft.JET.OLEDB.4.0;data source=";
+                string connectionPrefix = @"Provider=Microsoft.JET.OLEDB.4.0;data source=";
 
                 if (fileDlg.ShowDialog() == DialogResult.OK)
                 {
@@ -998,7 +993,7 @@ namespace DataSceneUT
 
                     foreach (string fileName in fileNames)
                     {
-                        oleDbConn = new OleDbConnection(strConvert + fileName);
+                        oleDbConn = new OleDbConnection(connectionPrefix + fileName);
                         oleDbConn.Open();
 
                         // The fourth restriction is the table type, so only entries of type TABLE

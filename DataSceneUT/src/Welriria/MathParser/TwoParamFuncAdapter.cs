@@ -26,7 +26,7 @@ namespace Welriria.MathParser
 		/// </summary>
 		public System.IConvertible Run(IParameter[] p)
 		{
-			return (System.IConvertible) m_EventHandler(p[0],p[1]);
+			return m_EventHandler(p[0],p[1]);
 		}
 	}
 }
